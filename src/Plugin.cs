@@ -19,6 +19,14 @@ namespace galvolio.BB_Astra_Handguns
         {
         }
 
+        public override IEnumerator OnRuntime(IStageContext<IEnumerator> ctx)
+        {
+            var pipeline = new AssetPipeline<IEnumerator>(Directories.Resources);
+            AddItemData(pipeline);
+            AddLateItemData(pipeline);
+            return pipeline.BuildSequential()(ctx.Stage, Logger);
+        }
+
         internal void AddItemData(AssetPipeline<IEnumerator> pipeline)
         {
             // Registers the asset "a300-core" under the "item_data" category of the
